@@ -1,0 +1,126 @@
+using P2InputParser;
+using P2Objects;
+using Xunit;
+
+namespace P2InputParser.Tests
+{
+    public class P2ParserTests
+    {
+        [Fact]
+        public void Parse_BuildsCleanedStatementsNestedUnderSectionAndUnit()
+        {
+            VisualBaseNode tree = InputFile.Tree(
+                "$ a comment line",
+                "",
+                "title project=demo",
+                "\tDESC LINE ONE, &",
+                "$ a comment between the pieces",
+                "",
+                "  CONTINUED  ",
+                "COMPONENT DATA",
+                "LIBID 1,WATER/ *",
+                "2,ETHANOL",
+                "UNIT OPERATIONS",
+                "FLASH UID=F1",
+                "FEED S1 $ the feed",
+                "PROD V=V1,L=L1",
+                "STREAM DATA",
+                "END");
+
+            Assert.Equal(new[] { "TITLE PROJECT=DEMO", "COMPONENT DATA", "UNIT OPERATIONS", "STREAM DATA" }, InputFile.Names(tree));
+            Assert.Equal(new[] { "DESC LINE ONE,CONTINUED" }, InputFile.Names(InputFile.Child(tree, 0)));
+            Assert.Equal(new[] { "LIBID 1,WATER/ 2,ETHANOL" }, InputFile.Names(InputFile.Child(tree, 1)));
+            VisualBaseNode flash = InputFile.Child(InputFile.Child(tree, 2), 0);
+            Assert.Equal("FLASH UID=F1", flash.Name);
+            Assert.Equal(new[] { "FEED S1", "PROD V=V1,L=L1" }, InputFile.Names(flash));
+            Assert.Same(flash, InputFile.Child(flash, 0).Parent);
+            Assert.Empty(InputFile.Child(tree, 3).Children);
+        }
+
+        [Fact]
+        public void Parse_ReturnsTypedSectionsInFileOrder()
+        {
+            VisualBaseNode tree;
+            P2Parser parser;
+            P2BaseObject result = InputFile.Parse(out tree, out parser,
+                "NOTASECTION",
+                "TITLE PROJECT=T",
+                "COMPONENT DATA",
+                "LIBID 1,WATER",
+                "DATASET",
+                "THERMODYNAMIC DATA",
+                "METHOD SYSTEM=SRK",
+                "STREAM DATA",
+                "PROP STRM=S1",
+                "RXDATA",
+                "RXSET ID=RS1",
+                "UNIT OPERATIONS",
+                "FLASH UID=F1",
+                "OUTPUT",
+                "END");
+
+            Assert.Equal(tree.Name, result.Name);
+            Assert.Equal(new[] { "TITLE PROJECT=T", "COMPONENT DATA", "THERMODYNAMIC DATA", "STREAM DATA", "RXDATA", "UNIT OPERATIONS" }, InputFile.Names(result));
+            Assert.IsType<P2Title>(result.Children[0]);
+            Assert.IsType<P2Component>(result.Children[1]);
+            Assert.IsType<P2ThermoDynamic>(result.Children[2]);
+            Assert.IsType<P2Stream>(result.Children[3]);
+            Assert.IsType<P2ReactionData>(result.Children[4]);
+            Assert.IsType<P2UnitOperation>(result.Children[5]);
+            Assert.Same(tree.Children[1], ((P2BaseObject)result.Children[0]).VisualNode);
+            Assert.Same(tree.Children[7], ((P2BaseObject)result.Children[5]).VisualNode);
+        }
+
+        [Fact]
+        public void TrimEx_ReplacesTabsDropsNulsAndTrimsTheEnds()
+        {
+            Assert.Equal("FEED S1", P2Parser.TrimEx("\t FEED\tS1\0 \t"));
+        }
+
+        [Fact]
+        public void Parse_NormalisesKeywordSpellings()
+        {
+            VisualBaseNode tree = InputFile.Tree(
+                "COMP DATA",
+                "LIBID 1,WATER",
+                "UNIT OPERATIONS",
+                "CMPR UID=C1",
+                "SIDE RECTIFIER",
+                "SIDE STRIPPER",
+                "FURNACE UID=H1",
+                "SIDE(1) FEED=S1");
+
+            Assert.Equal(new[] { "COMPONENT DATA", "UNIT OPERATIONS" }, InputFile.Names(tree));
+            VisualBaseNode unit = InputFile.Child(tree, 1);
+            Assert.Equal(new[] { "COMPRESSOR UID=C1", "SIDERECTIFIER RECTIFIER", "SIDESTRIPPER STRIPPER", "FURNACE UID=H1" }, InputFile.Names(unit));
+            Assert.Equal(new[] { "SIDE(1) FEED=S1" }, InputFile.Names(InputFile.Child(unit, 3)));
+        }
+
+        [Fact]
+        public void Parse_KeepsStarInsideProcedureUntilReturn()
+        {
+            VisualBaseNode tree = InputFile.Tree(
+                "UNIT OPERATIONS",
+                "CALCULATOR UID=CA1",
+                "PROCEDURE",
+                "R(1) = P(1)*P(2)",
+                "R(2) = P(1) * $ A STAR BEFORE A COMMENT CONTINUES",
+                "P(3)",
+                "RETURN",
+                "MIXER UID=M1 * TEXT AFTER THE STAR",
+                "FEED S1,S2");
+
+            VisualBaseNode unit = InputFile.Child(tree, 0);
+            Assert.Equal(new[] { "CALCULATOR UID=CA1", "MIXER UID=M1 FEED S1,S2" }, InputFile.Names(unit));
+            Assert.Equal(new[] { "PROCEDURE", "R(1) = P(1)*P(2)", "R(2) = P(1) P(3)", "RETURN" }, InputFile.Names(InputFile.Child(unit, 0)));
+        }
+
+        [Fact]
+        public void Parse_DropsDeeperKeywordWithNothingToNestUnder()
+        {
+            VisualBaseNode tree = InputFile.Tree("LIBID 1,WATER");
+
+            Assert.Empty(tree.Children);
+        }
+    }
+}
