@@ -15,7 +15,9 @@ namespace P2InputParser.Tests
             string strPath = Path.GetTempFileName();
             File.WriteAllLines(strPath, lines);
             parser = new P2Parser(strPath);
-            return parser.Parse(out tree);
+            P2BaseObject result = parser.Parse(out tree);
+            File.Delete(strPath);
+            return result;
         }
 
         public static VisualBaseNode Tree(params string[] lines)
