@@ -132,9 +132,10 @@ namespace P2InputParser
                 }
                 else if (ch == '*')
                 {
-                    // A trailing "*" always continues. Otherwise a later "$" continues, and
-                    // outside a procedure any other non-blank character also continues; inside a
-                    // procedure a "*" followed by text is kept as part of the line.
+                    // A trailing "*" always continues, and so does a "*" followed by blanks and
+                    // then "$". Outside a procedure any other non-blank character also continues;
+                    // inside a procedure a "*" followed by text is kept as part of the line, and
+                    // the scan goes on at that text.
                     if (i < strLine.Length - 1)
                     {
                         int index = i;
@@ -157,6 +158,11 @@ namespace P2InputParser
                             {
                                 strLine = strLine.Substring(0, index);
                                 return true;
+                            }
+                            else
+                            {
+                                i--;
+                                break;
                             }
                         }
                     }

@@ -106,13 +106,16 @@ namespace P2InputParser.Tests
                 "R(1) = P(1)*P(2)",
                 "R(2) = P(1) * $ A STAR BEFORE A COMMENT CONTINUES",
                 "P(3)",
+                "R(3) = P(1)*P(2) $ A PRODUCT BEFORE A COMMENT",
+                "R(4) = P(1)*P(3) + &",
+                "P(4)",
                 "RETURN",
                 "MIXER UID=M1 * TEXT AFTER THE STAR",
                 "FEED S1,S2");
 
             VisualBaseNode unit = InputFile.Child(tree, 0);
             Assert.Equal(new[] { "CALCULATOR UID=CA1", "MIXER UID=M1 FEED S1,S2" }, InputFile.Names(unit));
-            Assert.Equal(new[] { "PROCEDURE", "R(1) = P(1)*P(2)", "R(2) = P(1) P(3)", "RETURN" }, InputFile.Names(InputFile.Child(unit, 0)));
+            Assert.Equal(new[] { "PROCEDURE", "R(1) = P(1)*P(2)", "R(2) = P(1) P(3)", "R(3) = P(1)*P(2)", "R(4) = P(1)*P(3) +P(4)", "RETURN" }, InputFile.Names(InputFile.Child(unit, 0)));
         }
 
         [Fact]
