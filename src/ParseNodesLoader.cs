@@ -553,11 +553,6 @@ namespace P2InputParser
 			stoi.Parent=reac;
 			reac.Children.Add(stoi);
 
-			// This adds the same rxse instance to RXDA's children a second time. The list
-			// therefore holds two references to one node, and a change made through either
-			// reference shows in both.
-			rxda_children.Add(rxse);
-
 			rtnList.Add(tparsenode);
 
 			tparsenode=new ParseNode();
