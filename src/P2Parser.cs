@@ -39,7 +39,7 @@ namespace P2InputParser
         {
             m_arlParse = ParseNodesLoader.LoadParse();
 
-            // The file stays open until the finalizer runs; there is no Dispose.
+            // Parse closes the file once it has read it to the end; otherwise the finalizer does.
             m_fs = new FileStream(strFilePath, FileMode.Open, FileAccess.Read);
             m_sr = new StreamReader(m_fs, Encoding.Default);
         }
@@ -274,7 +274,8 @@ namespace P2InputParser
 
             if (str.ToUpper().TrimStart().StartsWith("CMPR "))
             {
-                str = str.Replace("CMPR", "COMPRESSOR");
+                // Only the leading keyword is spelled out, so identifiers later in the line keep "CMPR".
+                str = "COMPRESSOR" + str.TrimStart().Substring(4);
             }
 
             if (str.ToUpper().Trim().StartsWith("SIDE") && !str.ToUpper().Trim().StartsWith("SIDE(") && !str.ToUpper().Trim().StartsWith("SIDESTRIPPER"))
@@ -404,6 +405,15 @@ namespace P2InputParser
             // level walks back up by the level difference before adding.
             int nLevel = PreParse(str);
 
+            // A keyword more than one level deeper, or with no statement to nest under, is placed as
+            // deep as the tree allows, and its keyword context moves up to that level with it, so the
+            // level stays the depth in both trees.
+            int nDeepest = p2bObject.Children.Count > 0 ? m_nLevel + 1 : m_nLevel;
+            for (; nLevel > nDeepest; nLevel--)
+            {
+                m_pnCurrent = m_pnCurrent.Parent;
+            }
+
             if (nLevel == m_nLevel)
             {
                 if (!string.IsNullOrEmpty(m_strCurrent))
@@ -414,16 +424,13 @@ namespace P2InputParser
                     p2bObject.Children.Add(p2bo);
                 }
                 m_strCurrent = "";
-                // Every statement costs one recursive call, so stack depth grows with the number
-                // of statements in the file, not with nesting depth.
-                this.ParseNode(ref p2bObject);
+                return true;
             }
             else if (nLevel > m_nLevel)
             {
                 P2BaseObject p2bo = new VisualBaseNode();
                 p2bo.Name = m_strCurrent;
-                // When a deeper keyword arrives with no sibling to nest under, the statement is
-                // dropped and the recursion for this branch stops.
+                // nLevel is one deeper here, and only when there is a last child to nest under.
                 if (p2bObject.Children.Count > 0)
                 {
                     VisualBaseNode vbn = (VisualBaseNode)p2bObject.Children[p2bObject.Children.Count - 1];
@@ -431,7 +438,8 @@ namespace P2InputParser
                     vbn.Children.Add(p2bo);
                     m_nLevel = nLevel;
                     m_strCurrent = "";
-                    this.ParseNode(ref vbn);
+                    p2bObject = vbn;
+                    return true;
                 }
             }
             else if (nLevel < m_nLevel)
@@ -452,9 +460,9 @@ namespace P2InputParser
                 }
                 m_nLevel = nLevel;
                 m_strCurrent = "";
-                this.ParseNode(ref p2bObject);
+                return true;
             }
-            // Always false; callers rely on the tree built through p2bObject, not on this value.
+            // False ends the parse, as at the end of the file; each statement placed returns true above.
             return bIsTrimmed;
         }
 
@@ -503,7 +511,13 @@ namespace P2InputParser
 			txtTree = new P2Objects.VisualBaseNode();
 			txtTree.Name = "PRO/II Input File";
 
-            ParseNode(ref txtTree);
+            // ParseNode reads one statement a call and moves vbnParent to where the next one goes, so
+            // the stack does not grow with the number of statements.
+            VisualBaseNode vbnParent = txtTree;
+            while (ParseNode(ref vbnParent))
+            {
+            }
+            m_sr.Close();
 
             P2BaseObject p2bo = new P2BaseObject();
             p2bo.Name = "PRO/II Input File";

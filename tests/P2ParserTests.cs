@@ -84,7 +84,7 @@ namespace P2InputParser.Tests
                 "COMP DATA",
                 "LIBID 1,WATER",
                 "UNIT OPERATIONS",
-                "CMPR UID=C1",
+                "CMPR UID=CMPR1",
                 "SIDE RECTIFIER",
                 "SIDE STRIPPER",
                 "FURNACE UID=H1",
@@ -92,7 +92,7 @@ namespace P2InputParser.Tests
 
             Assert.Equal(new[] { "COMPONENT DATA", "UNIT OPERATIONS" }, InputFile.Names(tree));
             VisualBaseNode unit = InputFile.Child(tree, 1);
-            Assert.Equal(new[] { "COMPRESSOR UID=C1", "SIDERECTIFIER RECTIFIER", "SIDESTRIPPER STRIPPER", "FURNACE UID=H1" }, InputFile.Names(unit));
+            Assert.Equal(new[] { "COMPRESSOR UID=CMPR1", "SIDERECTIFIER RECTIFIER", "SIDESTRIPPER STRIPPER", "FURNACE UID=H1" }, InputFile.Names(unit));
             Assert.Equal(new[] { "SIDE(1) FEED=S1" }, InputFile.Names(InputFile.Child(unit, 3)));
         }
 
@@ -119,11 +119,40 @@ namespace P2InputParser.Tests
         }
 
         [Fact]
-        public void Parse_DropsDeeperKeywordWithNothingToNestUnder()
+        public void Parse_PlacesKeywordsDeeperThanTheTreeAllowsOneLevelDown()
         {
-            VisualBaseNode tree = InputFile.Tree("LIBID 1,WATER");
+            VisualBaseNode tree = InputFile.Tree(
+                "LIBID 1,WATER",
+                "RXDATA",
+                "REACTION ID=R1",
+                "STOI 2,1/3,-1",
+                "UNIT OPERATIONS",
+                "FLASH UID=F1",
+                "FEED S1",
+                "STREAM DATA");
 
-            Assert.Empty(tree.Children);
+            Assert.Equal(new[] { "LIBID 1,WATER", "RXDATA", "UNIT OPERATIONS", "STREAM DATA" }, InputFile.Names(tree));
+            VisualBaseNode rxdata = InputFile.Child(tree, 1);
+            Assert.Equal(new[] { "REACTION ID=R1" }, InputFile.Names(rxdata));
+            Assert.Equal(new[] { "STOI 2,1/3,-1" }, InputFile.Names(InputFile.Child(rxdata, 0)));
+            Assert.Equal(new[] { "FEED S1" }, InputFile.Names(InputFile.Child(InputFile.Child(tree, 2), 0)));
+        }
+
+        [Fact]
+        public void Parse_ReadsAFileOfManyStatements()
+        {
+            string[] lines = new string[50002];
+            lines[0] = "TITLE";
+            for (int i = 1; i <= 50000; i++)
+            {
+                lines[i] = "DESC LINE " + i;
+            }
+            lines[50001] = "UNIT OPERATIONS";
+
+            VisualBaseNode tree = InputFile.Tree(lines);
+
+            Assert.Equal(new[] { "TITLE", "UNIT OPERATIONS" }, InputFile.Names(tree));
+            Assert.Equal(50000, InputFile.Child(tree, 0).Children.Count);
         }
     }
 }
