@@ -119,7 +119,7 @@ namespace P2InputParser.Tests
         }
 
         [Fact]
-        public void Parse_PlacesKeywordsDeeperThanTheTreeAllowsOneLevelDown()
+        public void Parse_PlacesKeywordsAsDeepAsTheTreeAllows()
         {
             VisualBaseNode tree = InputFile.Tree(
                 "LIBID 1,WATER",
