@@ -565,11 +565,10 @@ namespace P2InputParser
 			colu.Key="COLU";
 			colu.Parent=tparsenode;
 
-			// The variable is named side, but the node's key is PARA.
-			ParseNode side=new ParseNode();
-			side.Key="PARA";
-			side.Parent=colu;
-			colu.Children.Add(side);
+			ParseNode para=new ParseNode();
+			para.Key="PARA";
+			para.Parent=colu;
+			colu.Children.Add(para);
 
 			childnode=new ParseNode();
 			childnode.Key="FEED";
