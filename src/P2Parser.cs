@@ -311,8 +311,6 @@ namespace P2InputParser
 
         private bool ParseNode(ref P2Objects.VisualBaseNode p2bObject)
         {
-            bool bIsTrimmed = false;
- 
             string strm = m_sr.ReadLine();
             if (strm == null)
             {
@@ -463,7 +461,7 @@ namespace P2InputParser
                 return true;
             }
             // False ends the parse, as at the end of the file; each statement placed returns true above.
-            return bIsTrimmed;
+            return false;
         }
 
         private void RetrieveVersionNumber(string strm)
