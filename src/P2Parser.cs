@@ -199,10 +199,10 @@ namespace P2InputParser
                 for (int i = 0; i < arlParses.Count; i++)
                 {
                     ParseNode pn = arlParses[i] as ParseNode;
-                    int m = GetParseLevel(pn.Children, strHead, nLevel + 1, false);
-                    if (m != -1)
+                    int nReturn = GetParseLevel(pn.Children, strHead, nLevel + 1, false);
+                    if (nReturn != -1)
                     {
-                        return m;
+                        return nReturn;
                     }
                 }
             }
