@@ -428,17 +428,14 @@ namespace P2InputParser
             {
                 P2BaseObject p2bo = new VisualBaseNode();
                 p2bo.Name = m_strCurrent;
-                // nLevel is one deeper here, and only when there is a last child to nest under.
-                if (p2bObject.Children.Count > 0)
-                {
-                    VisualBaseNode vbn = (VisualBaseNode)p2bObject.Children[p2bObject.Children.Count - 1];
-                    p2bo.Parent = vbn;
-                    vbn.Children.Add(p2bo);
-                    m_nLevel = nLevel;
-                    m_strCurrent = "";
-                    p2bObject = vbn;
-                    return true;
-                }
+                // The level was limited above, so it is one deeper here and there is a last child to nest under.
+                VisualBaseNode vbn = (VisualBaseNode)p2bObject.Children[p2bObject.Children.Count - 1];
+                p2bo.Parent = vbn;
+                vbn.Children.Add(p2bo);
+                m_nLevel = nLevel;
+                m_strCurrent = "";
+                p2bObject = vbn;
+                return true;
             }
             else if (nLevel < m_nLevel)
             {
@@ -460,7 +457,7 @@ namespace P2InputParser
                 m_strCurrent = "";
                 return true;
             }
-            // False ends the parse, as at the end of the file; each statement placed returns true above.
+            // Not reached: with the level limited above, one of the three branches places every statement.
             return false;
         }
 
